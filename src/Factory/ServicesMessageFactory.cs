@@ -24,7 +24,7 @@ namespace Solrinex.Framework.Protocol.Services.Factory
             Factory = new ServicesMessageFactory();
             try
             {
-                Factory.GetMessage(-1);
+                Factory.GetMessage(-1, null);
             }
             catch 
             {
