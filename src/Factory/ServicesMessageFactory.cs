@@ -1,6 +1,5 @@
 using SOLRINEX.Framework.Protocol.Base.Factory;
 using SOLRINEX.Framework.Protocol.Base.Interface;
-using SOLRINEX.Framework.Protocol.Base.Interface.Message;
 using Solrinex.Framework.Protocol.Services.Message;
 using Solrinex.Framework.Protocol.Services.Messages.CustomJson;
 using Solrinex.Framework.Protocol.Services.Messages.DriverButton.Panic.Alert;
@@ -36,31 +35,31 @@ namespace Solrinex.Framework.Protocol.Services.Factory
         //Get generic message interface objects
         public override IBaseMessage GetMessage(int iMsgTypeId)
         {
-            if (iMsgTypeId == ((IMessageInfo)CalAmpInventoryEvents.Add).MessageTypeId)
+            if (iMsgTypeId == CalAmpInventoryEvents.Add.MessageTypeId)
             {
                 return new CalAmpInvEventAddedMessage();
             }
-            if (iMsgTypeId == ((IMessageInfo)CalAmpInventoryEvents.Update).MessageTypeId)
+            if (iMsgTypeId == CalAmpInventoryEvents.Update.MessageTypeId)
             {
                 return new CalAmpInvEventUpdatedMessage();
             }
-            if (iMsgTypeId == ((IMessageInfo)CalAmpInventoryEvents.UpdatedCustomerAssociation).MessageTypeId)
+            if (iMsgTypeId == CalAmpInventoryEvents.UpdatedCustomerAssociation.MessageTypeId)
             {
                 return new CalAmpInvEventUpdatedCustomerAssociationMessage();
             }
-            if (iMsgTypeId == ((IMessageInfo)CalAmpInventoryEvents.StatusUpdated).MessageTypeId)
+            if (iMsgTypeId == CalAmpInventoryEvents.StatusUpdated.MessageTypeId)
             {
                 return new CalAmpInvEventStatusUpdatedMessage();
             }
-            if (iMsgTypeId == ((IMessageInfo)VehicleDeviceEvents.Added).MessageTypeId)
+            if (iMsgTypeId == VehicleDeviceEvents.Added.MessageTypeId)
             {
                 return new VehicleDeviceEventAddedMessage();
             }
-            if (iMsgTypeId == ((IMessageInfo)VehicleDeviceEvents.Removed).MessageTypeId)
+            if (iMsgTypeId == VehicleDeviceEvents.Removed.MessageTypeId)
             {
                 return new VehicleDeviceEventRemovedMessage();
             }
-            if (iMsgTypeId == ((IMessageInfo)PanicButtonAlert.Pressed).MessageTypeId)
+            if (iMsgTypeId == PanicButtonAlert.Pressed.MessageTypeId)
             {
                 return new PanicButtonPressedAlertMessage();
             }
@@ -70,35 +69,35 @@ namespace Solrinex.Framework.Protocol.Services.Factory
 
         public override IBaseMessage GetMessage(int iMsgTypeId, byte[] buffer)
         {
-            if (iMsgTypeId == ((IMessageInfo)CalAmpInventoryEvents.Add).MessageTypeId)
+            if (iMsgTypeId == CalAmpInventoryEvents.Add.MessageTypeId)
             {
                 return new CalAmpInvEventAddedMessage(buffer);
             }
-            if (iMsgTypeId == ((IMessageInfo)CalAmpInventoryEvents.Update).MessageTypeId)
+            if (iMsgTypeId == CalAmpInventoryEvents.Update.MessageTypeId)
             {
                 return new CalAmpInvEventUpdatedMessage(buffer);
             }
-            if (iMsgTypeId == ((IMessageInfo)CalAmpInventoryEvents.UpdatedCustomerAssociation).MessageTypeId)
+            if (iMsgTypeId == CalAmpInventoryEvents.UpdatedCustomerAssociation.MessageTypeId)
             {
                 return new CalAmpInvEventUpdatedCustomerAssociationMessage(buffer);
             }
-            if (iMsgTypeId == ((IMessageInfo)CalAmpInventoryEvents.StatusUpdated).MessageTypeId)
+            if (iMsgTypeId == CalAmpInventoryEvents.StatusUpdated.MessageTypeId)
             {
                 return new CalAmpInvEventStatusUpdatedMessage(buffer);
             }
-            if (iMsgTypeId == ((IMessageInfo)VehicleDeviceEvents.Added).MessageTypeId)
+            if (iMsgTypeId == VehicleDeviceEvents.Added.MessageTypeId)
             {
                 return new VehicleDeviceEventAddedMessage(buffer);
             }
-            if (iMsgTypeId == ((IMessageInfo)VehicleDeviceEvents.Removed).MessageTypeId)
+            if (iMsgTypeId == VehicleDeviceEvents.Removed.MessageTypeId)
             {
                 return new VehicleDeviceEventRemovedMessage(buffer);
             }
-            if (iMsgTypeId == ((IMessageInfo)CustomJsonMessageEvents.Custom).MessageTypeId)
+            if (iMsgTypeId == CustomJsonMessageEvents.Custom.MessageTypeId)
             {
                 return new CustomJsonMessage(buffer);
             }
-            if (iMsgTypeId == ((IMessageInfo)PanicButtonAlert.Pressed).MessageTypeId)
+            if (iMsgTypeId == PanicButtonAlert.Pressed.MessageTypeId)
             {
                 return new PanicButtonPressedAlertMessage(buffer);
             }

@@ -1,6 +1,5 @@
 using System;
 
-using SOLRINEX.Framework.Protocol.Base.Interface.Message;
 using SOLRINEX.Framework.Protocol.Base.Message.Field;
 using Solrinex.Framework.Protocol.Services.Message;
 
@@ -19,7 +18,7 @@ namespace Solrinex.Framework.Protocol.Services.Messages.CustomJson
         }
 
         public CustomJsonMessage(string typename, string data, string routingKey) 
-            : base(typename, ((IMessageInfo)CustomJsonMessageEvents.Custom).MessageTypeId)
+            : base(typename, CustomJsonMessageEvents.Custom.MessageTypeId)
         {
             AddField(new MessageFieldString(DataField.Name, (short)data.Length, data, false));
             AddField(new MessageFieldString(RouteKeyField.Name, 0, RouteKeyField.Size));
@@ -29,8 +28,8 @@ namespace Solrinex.Framework.Protocol.Services.Messages.CustomJson
         }
         
         public CustomJsonMessage(byte[] bytarMsgBuffer) 
-            : base(((IMessageInfo)CustomJsonMessageEvents.Custom).MessageTypeName, 
-                   ((IMessageInfo)CustomJsonMessageEvents.Custom).MessageTypeId, 
+            : base(CustomJsonMessageEvents.Custom.MessageTypeName, 
+                   CustomJsonMessageEvents.Custom.MessageTypeId, 
                    bytarMsgBuffer)
         {
             AddField(new MessageFieldString(DataField.Name, 0, (Int16)(bytarMsgBuffer.Length - ConstantSize)));

@@ -1,4 +1,3 @@
-using SOLRINEX.Framework.Protocol.Base.Interface.Message;
 using Solrinex.Framework.Protocol.Services.Message;
 
 namespace Solrinex.Framework.Protocol.Services.Messages.VehicleDevices.Event
@@ -6,12 +5,12 @@ namespace Solrinex.Framework.Protocol.Services.Messages.VehicleDevices.Event
     public class VehicleDeviceEventAddedMessage : BaseServicesMessage
     {
         public VehicleDeviceEventAddedMessage()
-            : base(((IMessageInfo)VehicleDeviceEvents.Added).MessageTypeName, ((IMessageInfo)VehicleDeviceEvents.Added).MessageTypeId)
+            : base(VehicleDeviceEvents.Added.MessageTypeName, VehicleDeviceEvents.Added.MessageTypeId)
         {
         }
 
         public VehicleDeviceEventAddedMessage(byte[] bytarMsgBuffer)
-            : base(((IMessageInfo)VehicleDeviceEvents.Added).MessageTypeName, ((IMessageInfo)VehicleDeviceEvents.Added).MessageTypeId, bytarMsgBuffer)
+            : base(VehicleDeviceEvents.Added.MessageTypeName, VehicleDeviceEvents.Added.MessageTypeId, bytarMsgBuffer)
         {
             BufferToFields();
         }

@@ -1,4 +1,3 @@
-using SOLRINEX.Framework.Protocol.Base.Interface.Message;
 using Solrinex.Framework.Protocol.Services.Message;
 
 namespace Solrinex.Framework.Protocol.Services.Messages.VehicleDevices.Event
@@ -6,12 +5,12 @@ namespace Solrinex.Framework.Protocol.Services.Messages.VehicleDevices.Event
     public class VehicleDeviceEventRemovedMessage : BaseServicesMessage
     {
         public VehicleDeviceEventRemovedMessage()
-            : base(((IMessageInfo)VehicleDeviceEvents.Removed).MessageTypeName, ((IMessageInfo)VehicleDeviceEvents.Removed).MessageTypeId)
+            : base(VehicleDeviceEvents.Removed.MessageTypeName, VehicleDeviceEvents.Removed.MessageTypeId)
         {
         }
 
         public VehicleDeviceEventRemovedMessage(byte[] bytarMsgBuffer)
-            : base(((IMessageInfo)VehicleDeviceEvents.Removed).MessageTypeName, ((IMessageInfo)VehicleDeviceEvents.Removed).MessageTypeId, bytarMsgBuffer)
+            : base(VehicleDeviceEvents.Removed.MessageTypeName, VehicleDeviceEvents.Removed.MessageTypeId, bytarMsgBuffer)
         {
             BufferToFields();
         }

@@ -1,4 +1,3 @@
-using SOLRINEX.Framework.Protocol.Base.Interface.Message;
 using Solrinex.Framework.Protocol.Services.Message;
 
 namespace Solrinex.Framework.Protocol.Services.Messages.DriverButton.Panic.Alert
@@ -6,12 +5,12 @@ namespace Solrinex.Framework.Protocol.Services.Messages.DriverButton.Panic.Alert
     public class PanicButtonPressedAlertMessage : BaseServicesMessage
     {
         public PanicButtonPressedAlertMessage()
-            : base(((IMessageInfo)PanicButtonAlert.Pressed).MessageTypeName, ((IMessageInfo)PanicButtonAlert.Pressed).MessageTypeId)
+            : base(PanicButtonAlert.Pressed.MessageTypeName, PanicButtonAlert.Pressed.MessageTypeId)
         {
         }
 
         public PanicButtonPressedAlertMessage(byte[] bytarMsgBuffer)
-            : base(((IMessageInfo)PanicButtonAlert.Pressed).MessageTypeName, ((IMessageInfo)PanicButtonAlert.Pressed).MessageTypeId, bytarMsgBuffer)
+            : base(PanicButtonAlert.Pressed.MessageTypeName, PanicButtonAlert.Pressed.MessageTypeId, bytarMsgBuffer)
         {
             BufferToFields();
         }

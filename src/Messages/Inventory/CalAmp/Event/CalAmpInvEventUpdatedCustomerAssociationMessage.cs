@@ -1,16 +1,14 @@
-using SOLRINEX.Framework.Protocol.Base.Interface.Message;
-
 namespace Solrinex.Framework.Protocol.Services.Messages.Inventory.CalAmp.Event
 {
     public class CalAmpInvEventUpdatedCustomerAssociationMessage : CalAmpInvEventMessage
     {
         public CalAmpInvEventUpdatedCustomerAssociationMessage()
-            : base(((IMessageInfo)CalAmpInventoryEvents.UpdatedCustomerAssociation).MessageTypeName, ((IMessageInfo)CalAmpInventoryEvents.UpdatedCustomerAssociation).MessageTypeId)
+            : base(CalAmpInventoryEvents.UpdatedCustomerAssociation.MessageTypeName, CalAmpInventoryEvents.UpdatedCustomerAssociation.MessageTypeId)
         {
         }
 
         public CalAmpInvEventUpdatedCustomerAssociationMessage(byte[] bytarMsgBuffer)
-            : base(((IMessageInfo)CalAmpInventoryEvents.UpdatedCustomerAssociation).MessageTypeName, ((IMessageInfo)CalAmpInventoryEvents.UpdatedCustomerAssociation).MessageTypeId, bytarMsgBuffer)
+            : base(CalAmpInventoryEvents.UpdatedCustomerAssociation.MessageTypeName, CalAmpInventoryEvents.UpdatedCustomerAssociation.MessageTypeId, bytarMsgBuffer)
         {
             BufferToFields();
         }
