@@ -20,11 +20,11 @@ namespace Solrinex.Framework.Protocol.Services.Messages.Inventory.CalAmp.Event
 
         private void InitFields()
         {
-            AddField(new SOLRINEX.Framework.Protocol.Base.Message.Field.MessageFieldString(Fields.DcsPropertiesId.Name, 0, Fields.DcsPropertiesId.Size));
-            AddField(new SOLRINEX.Framework.Protocol.Base.Message.Field.MessageFieldString(Fields.SimId.Name, 0, Fields.SimId.Size));
-            AddField(new SOLRINEX.Framework.Protocol.Base.Message.Field.MessageFieldString(Fields.SimPhoneNumber.Name, 0, Fields.SimPhoneNumber.Size));
-            AddField(new SOLRINEX.Framework.Protocol.Base.Message.Field.MessageFieldByte(Fields.ScriptVersion.Name, 0));
-            AddField(new SOLRINEX.Framework.Protocol.Base.Message.Field.MessageFieldByte(Fields.ConfigurationVersion.Name, 0));
+            AddField(new MessageFieldString(Fields.DcsPropertiesId.Name, 0, Fields.DcsPropertiesId.Size));
+            AddField(new MessageFieldString(Fields.SimId.Name, 0, Fields.SimId.Size));
+            AddField(new MessageFieldString(Fields.SimPhoneNumber.Name, 0, Fields.SimPhoneNumber.Size));
+            AddField(new MessageFieldByte(Fields.ScriptVersion.Name, 0));
+            AddField(new MessageFieldByte(Fields.ConfigurationVersion.Name, 0));
         }
 
         #endregion 
