@@ -77,7 +77,7 @@ namespace Solrinex.Framework.Protocol.Services.Tests
                 Assert.Equal(info.MessageTypeId, factory.GetMessageTypeId(info.MessageTypeName));
                 Assert.Equal(info.MessageTypeName, factory.GetMessageTypeName(info.MessageTypeId));
             }
-            Assert.Equal(ServicesMessageFactory.MESSAGE_MAX_SIZE, factory.GetMessageMaxSize(CustomJsonMessageEvents.Custom.MessageTypeId));
+            Assert.Equal(102400, factory.GetMessageMaxSize(CustomJsonMessageEvents.Custom.MessageTypeId));
         }
 
         [Fact]
